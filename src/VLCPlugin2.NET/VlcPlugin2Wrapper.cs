@@ -322,8 +322,7 @@ namespace AxAXVLC {
 				throw new AxHost.InvalidActiveXStateException("getVersionInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
 	
-			string retVal = ocx.getVersionInfo();
-			return retVal;
+			return ocx.getVersionInfo();
 		}
 
 		protected override void CreateSink() { 
