@@ -9,7 +9,7 @@ namespace AxAXVLC {
 	[AxHost.ClsidAttribute("{9be31822-fdad-461b-ad51-be1d1c159921}")]
 	[DesignTimeVisible(true)]
 	public class AxVLCPlugin2 : AxHost {
-	 	private IVLCControl2 ocx;
+		private IVLCControl2 ocx;
 		private AxVLCPlugin2EventMulticaster eventMulticaster;
 		private ConnectionPointCookie cookie;
 
